@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class DistanceText : MonoBehaviour
+{
+	public TextMesh dm;
+
+	public virtual void Start()
+	{
+		dm = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+	}
+
+	public virtual void Update()
+	{
+		// Range.ba is refreshed each frame by Range, so this label shows the current whole-unit
+		// distance with an "M" suffix.
+		dm.text = ((string)(Range.ba + "M"));
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+[Serializable]
+public class FifthPlace : MonoBehaviour
+{
+	public object mydata;
+
+	public TextMesh leader;
+
+	public int LineNum;
+
+	public virtual IEnumerator Start()
+	{
+		leader = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		// Fetches fixed slot 4 of the pipe-separated scoreboard text; the object's LineNum then
+		// picks which field to show.
+		WWW www = new WWW("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/4/1");
+		yield return www;
+		string wwwtext = www.text;
+		string words = www.text;
+		// Throws if the reply has fewer fields than LineNum + 1, e.g. an empty or failed response,
+		// leaving the label unchanged.
+		string[] array = words.Split("|"[0]);
+		leader.text = ((string)array[LineNum]);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Collections;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+[Serializable]
+public class FirstPlace : MonoBehaviour
+{
+	public object mydata;
+
+	public TextMesh leader;
+
+	public int LineNum;
+
+	public int Num;
+
+	[NonSerialized]
+	public static bool loaded;
+
+	public virtual IEnumerator Start()
+	{
+		leader = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		// With Dss false nothing is requested and the label keeps its scene text.
+		if (PlayerMain.Dss)
+		{
+			// Num picks the slot in the request path, so one script can serve any place.
+			WWW www = new WWW(((string)(((string)("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/" + Num)) + "/1")));
+			yield return www;
+			string words = www.text;
+			string[] array = words.Split("|"[0]);
+			string name = ((string)array[LineNum]);
+			// Only the first space-separated word of the chosen field is shown.
+			string[] array2 = name.Split(" "[0]);
+			leader.text = ((string)array2[0]);
+			yield break;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class HeliLightMoving : MonoBehaviour
+{
+	public GameObject player;
+
+	public float lightspeed;
+
+	public HeliLightMoving()
+	{
+		lightspeed = 5;
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		if (Freezer.Freezeractive)
+		{
+			// Freezer halves the speed at which the light advances toward lower z.
+			lightspeed = 2.5f;
+		}
+		else
+		{
+			lightspeed = 5;
+		}
+		if (PlayerMain.Alive)
+		{
+			float num = transform.position.z - lightspeed * Time.deltaTime;
+			Vector3 position = transform.position;
+			object obj = (position.z = num);
+			Vector3 vector = (transform.position = position);
+		}
+	}
+
+	public virtual void OnTriggerEnter(Collider playercol)
+	{
+		if (playercol.tag == "Player")
+		{
+			// Rage makes the player immune to this light's contact kill.
+			if (!Rage.Rageactive)
+			{
+				PlayerMain.Alive = false;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+[Serializable]
+public class ThirdPlace : MonoBehaviour
+{
+	public object mydata;
+
+	public TextMesh leader;
+
+	public int LineNum;
+
+	public virtual IEnumerator Start()
+	{
+		leader = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		// Same parsing as the other places, using slot 2.
+		WWW www = new WWW("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/2/1");
+		yield return www;
+		string wwwtext = www.text;
+		string words = www.text;
+		string[] array = words.Split("|"[0]);
+		leader.text = ((string)array[LineNum]);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
