@@ -66,6 +66,7 @@ public class Range : MonoBehaviour
 		if (newRecord > Record)
 		{
 			Record = newRecord;
+			PlayerPrefs.SetInt("Record", Record);
 			rm.text = "NEW RECORD!";
 		}
 		else

@@ -1,0 +1,9 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Freezer : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool Freezeractive;
+}

@@ -1,0 +1,9 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Rage : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool Rageactive;
+}
