@@ -106,15 +106,18 @@ public static class Game
 	{
 		string[] words = line.Trim().Split(' ', 2);
 		string argument = words.Length > 1 ? words[1].Trim() : "";
-		if (words[0] == "tap" && !Tap(argument))
-			return argument + " is not on the screen";
+		if (words[0] == "tap")
+		{
+			if (!Tap(argument))
+				return argument + " is not on the screen";
+		}
 		else if (words[0] == "swipe" && swipes.ContainsKey(argument))
 			Swipe(swipes[argument]);
 		else if (words[0] == "key" && argument == "escape")
 			Key(KeyCode.Escape);
 		else if (words[0] == "wait" && float.TryParse(argument, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
 			Wait(seconds);
-		else if (words[0] != "tap")
+		else
 			return "unknown command: " + line.Trim();
 		return Show();
 	}

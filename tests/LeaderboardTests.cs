@@ -25,6 +25,7 @@ public class LeaderboardTests : GameTest
 		PlayerMain.Dss = true;
 		Game.Start();
 		listener.Stop();
+		File.Delete(scores);
 		Assert.Equal("Bob", Text("FirstName"));
 		Assert.Equal("900", Text("FirstScore"));
 		Assert.Equal("Di", Text("SecondName"));
