@@ -126,7 +126,7 @@ public static class Game
 	public static string Show()
 	{
 		List<string> lines = new List<string> { "camera " + Camera.main.transform.position };
-		foreach (TextMesh text in Engine.objects.Where(o => o.inScene && o.activeInHierarchy).SelectMany(o => o.components.OfType<TextMesh>()))
+		foreach (TextMesh text in Engine.Live<TextMesh>())
 			lines.Add(text.name + ": " + text.text);
 		foreach (var drawn in GUI.drawn)
 			lines.Add(drawn.kind + ": " + string.Join(" / ", drawn.text.Split('\n').Select(l => l.Trim()).Where(l => l != "")));
