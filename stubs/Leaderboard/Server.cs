@@ -25,25 +25,26 @@ public static class Server
 		while (true)
 		{
 			TcpClient client = await listener.AcceptTcpClientAsync();
-			_ = Task.Run(() => Answer(client, scoresFile));
+			_ = Answer(client, scoresFile);
 		}
 	}
 
-	static void Answer(TcpClient client, string scoresFile)
+	// Asynchronous, so that waiting for a client holds no thread that the client (in the same process, in the tests) needs.
+	static async Task Answer(TcpClient client, string scoresFile)
 	{
 		using (client)
 		using (NetworkStream stream = client.GetStream())
 		{
 			StreamReader reader = new StreamReader(stream);
-			string[] request = (reader.ReadLine() ?? "").Split(' ');
-			while (!string.IsNullOrEmpty(reader.ReadLine()))
+			string[] request = (await reader.ReadLineAsync() ?? "").Split(' ');
+			while (!string.IsNullOrEmpty(await reader.ReadLineAsync()))
 			{
 			}
 			string body = request.Length == 3 && request[0] == "GET" ? Places(request[1], scoresFile) : null;
 			byte[] bytes = Encoding.UTF8.GetBytes(body ?? "");
 			string head = (body == null ? "HTTP/1.1 404 Not Found" : "HTTP/1.1 200 OK") + "\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: " + bytes.Length + "\r\nConnection: close\r\n\r\n";
-			stream.Write(Encoding.ASCII.GetBytes(head));
-			stream.Write(bytes);
+			await stream.WriteAsync(Encoding.ASCII.GetBytes(head));
+			await stream.WriteAsync(bytes);
 		}
 	}
 
