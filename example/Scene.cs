@@ -156,7 +156,7 @@ public static class Scene
 		Obj("EmpBar", 0, 0, 0).AddComponent<Duration>();
 		GameObject vignette = Obj("Vignette", 0, 0, 0);
 		vignette.AddComponent<VinnateSize>().vinnate = vignette;
-		Obj("DayBonuses", 0, 0, 0).AddComponent<DayBonuses>();
+		Obj("DayBonuses", 0, 0, 0).AddComponent<DayBonuses>().Reward = true;
 
 		// The player.
 		GameObject player = Box("Player", 0, 1, 0, null, 1, 1, 1);

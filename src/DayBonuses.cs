@@ -20,9 +20,9 @@ public class DayBonuses : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		if(CurrentDay.Day == 4)
+		if(CurrentDay.Day == 4 && Reward)
 		{
-			// Runs on every frame while the condition holds, adding 10000 each time.
+			// Grants once: clearing Reward stops the later frames.
 			PlayerMain.TotalCoin += 10000;
 			Reward = false;
 		}

@@ -186,6 +186,8 @@ public class RunTests : GameTest
 		((DayBonuses)Find("DayBonuses").GetComponent(typeof(DayBonuses))).CurrentDay = new DateTime(2026, 12, 4);
 		Game.Step();
 		Assert.Equal(10000, PlayerMain.TotalCoin);
+		Game.Step();
+		Assert.Equal(10000, PlayerMain.TotalCoin);
 
 		// A spawner on its sixth step past 100 lays the helicopter, which then advances 4 a second.
 		worldGeneration spawner = (worldGeneration)Find("Spawner").GetComponent(typeof(worldGeneration));
