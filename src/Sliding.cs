@@ -72,8 +72,9 @@ public class Sliding : MonoBehaviour
 				left = false;
 				right = true;
 			}
-			// Several moving flags can never be set at once, because each swipe branch requires a
-			// single position flag.
+			// Several moving flags can never be set at once: each swipe branch requires a single
+			// position flag, and mid stays set while sliding out, so the swipes from the middle
+			// also require the opposite move to be off.
 			if (movingright)
 			{
 				transform.position = Vector3.MoveTowards(transform.position, rightPoint.transform.position, slideSpeed * Time.deltaTime);
@@ -127,12 +128,12 @@ public class Sliding : MonoBehaviour
 					vectorTemp.y = mouseVector.y - vectorTemp.y;
 					// The else-if chain picks at most one move per swipe; the check for the middle
 					// comes first.
-					if (!(vectorTemp.x <= 100) && isMoved && mid)
+					if (!(vectorTemp.x <= 100) && isMoved && mid && !movingleft)
 					{
 						movingright = true;
 						isMoved = false;
 					}
-					else if (!(vectorTemp.x >= -100) && isMoved && mid)
+					else if (!(vectorTemp.x >= -100) && isMoved && mid && !movingright)
 					{
 						movingleft = true;
 						isMoved = false;

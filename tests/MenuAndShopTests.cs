@@ -17,6 +17,11 @@ public class MenuAndShopTests : GameTest
 		Game.Swipe(new Vector2(60, 0));
 		Game.Wait(1.5f);
 		Assert.True(sliding.position == Place("MidPoint").position);
+		// A swipe the other way while it is still sliding out of the middle does not stop it.
+		Game.Swipe(new Vector2(-60, 0));
+		Game.Swipe(new Vector2(60, 0));
+		Game.Wait(1.5f);
+		Assert.True(sliding.position == Place("RightPoint").position);
 
 		// Menu's button has no label; it sets Alive and leaves the menu set.
 		Tap("");
