@@ -14,7 +14,7 @@ public class TopPoint : MonoBehaviour
 		Shop.TopStop = false;
 	}
 
-	public virtual void OnCollisionEnter(Collider other)
+	public virtual void OnCollisionEnter(Collision other)
 	{
 		Shop.TopStop = true;
 	}

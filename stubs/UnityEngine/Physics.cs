@@ -17,6 +17,11 @@ namespace UnityEngine
 		}
 	}
 
+	// What the engine hands to OnCollisionEnter.
+	public class Collision
+	{
+	}
+
 	public struct Ray
 	{
 		public Vector3 origin;
