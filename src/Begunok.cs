@@ -26,8 +26,8 @@ public class Begunok : MonoBehaviour
 					if(delta.y > 3)
 						transform.position = Vector3.MoveTowards(transform.position, DirectionUp.transform.position, 4 * Time.deltaTime);	
 				
-					// Below z -3 the panel is pulled back toward DirectionDown during any drag.
-					if(transform.position.z < -3)
+					// And the same dead zone before scrolling down.
+					if(delta.y < -3)
 						transform.position = Vector3.MoveTowards(transform.position, DirectionDown.transform.position, 4 * Time.deltaTime);
 				}
 	}
