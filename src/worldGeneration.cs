@@ -286,7 +286,7 @@ public class worldGeneration : MonoBehaviour
 			Vector3 position4 = new Vector3(10, Generation[randomObject4].transform.position.y, 20 + transform.position.z);
 			Vector3 position5 = new Vector3(20, Generation[randomObject5].transform.position.y, 20 + transform.position.z);
 			
-			Vector3 middlePosition = new Vector3(0, Generation[10].transform.position.y, 10 + transform.position.z);
+			Vector3 middlePosition = new Vector3(0, Generation[17].transform.position.y, 10 + transform.position.z);
 			
 			Vector3 heliPosition = new Vector3(Player.transform.position.x, Heli.transform.position.y, transform.position.z + 20);
 			
