@@ -21,9 +21,11 @@ public class FifthPlace : MonoBehaviour
 		yield return www;
 		string wwwtext = www.text;
 		string words = www.text;
-		// Throws if the reply has fewer fields than LineNum + 1, e.g. an empty or failed response,
-		// leaving the label unchanged.
+		// A reply with fewer fields than LineNum + 1, e.g. an empty or failed response, leaves the
+		// label unchanged.
 		string[] array = words.Split("|"[0]);
+		if (array.Length <= LineNum)
+			yield break;
 		leader.text = ((string)array[LineNum]);
 	}
 

@@ -28,6 +28,8 @@ public class FirstPlace : MonoBehaviour
 			yield return www;
 			string words = www.text;
 			string[] array = words.Split("|"[0]);
+			if (array.Length <= LineNum)
+				yield break;
 			string name = ((string)array[LineNum]);
 			// Only the first space-separated word of the chosen field is shown.
 			string[] array2 = name.Split(" "[0]);

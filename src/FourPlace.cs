@@ -21,6 +21,8 @@ public class FourPlace : MonoBehaviour
 		string wwwtext = www.text;
 		string words = www.text;
 		string[] array = words.Split("|"[0]);
+		if (array.Length <= LineNum)
+			yield break;
 		leader.text = ((string)array[LineNum]);
 	}
 
