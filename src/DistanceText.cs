@@ -13,9 +13,9 @@ public class DistanceText : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Range.ba is refreshed each frame by Range, so this label shows the current whole-unit
+		// Range.Distance is refreshed each frame by Range, so this label shows the current whole-unit
 		// distance with an "M" suffix.
-		dm.text = ((string)(Range.ba + "M"));
+		dm.text = ((string)(Range.Distance + "M"));
 	}
 
 	public virtual void Main()

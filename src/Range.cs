@@ -5,7 +5,7 @@ using UnityEngine;
 public class Range : MonoBehaviour
 {
 	[NonSerialized]
-	public static int ba;
+	public static int Distance;
 
 	[NonSerialized]
 	public static int Record;
@@ -25,24 +25,24 @@ public class Range : MonoBehaviour
 	public virtual void Update()
 	{
 		// Distance is the truncated z position, e.g. z 70.9 gives 70.
-		ba = (int)transform.position.z;
+		Distance = (int)transform.position.z;
 		if (!Freezer.Freezeractive)
 		{
-			// Later thresholds overwrite earlier ones, so the highest one passed wins: ba 95 gives
-			// 70.
-			if (ba > 30)
+			// Later thresholds overwrite earlier ones, so the highest one passed wins: Distance 95
+			// gives 70.
+			if (Distance > 30)
 			{
 				EnemyMoving.rotateSpeed = 50;
 			}
-			if (ba > 70)
+			if (Distance > 70)
 			{
 				EnemyMoving.rotateSpeed = 60;
 			}
-			if (ba > 90)
+			if (Distance > 90)
 			{
 				EnemyMoving.rotateSpeed = 70;
 			}
-			if (ba > 120)
+			if (Distance > 120)
 			{
 				EnemyMoving.rotateSpeed = 80;
 			}
@@ -57,9 +57,9 @@ public class Range : MonoBehaviour
 			if (!PlayerMain.Pause)
 			{
 				Freezer.Freezeractive = false;
-				// Captured every frame while dead and not paused, so newRecord follows ba until
-				// the run is reloaded.
-				newRecord = ba;
+				// Captured every frame while dead and not paused, so newRecord follows Distance
+				// until the run is reloaded.
+				newRecord = Distance;
 			}
 		}
 		// Compares with the static Record field, not the stored PlayerPrefs value.

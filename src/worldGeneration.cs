@@ -164,7 +164,7 @@ public class worldGeneration : MonoBehaviour
 			
 			//////////
 			
-			if(Range.ba > 100 && SpawnCount == 6)
+			if(Range.Distance > 100 && SpawnCount == 6)
 				Instantiate (Heli, heliPosition, Quaternion.identity);
 			
 			//////////
@@ -300,7 +300,7 @@ public class worldGeneration : MonoBehaviour
 			
 			//////////
 			
-			if(Range.ba > 100 && SpawnCount == 6)
+			if(Range.Distance > 100 && SpawnCount == 6)
 				Instantiate (Heli, heliPosition, Quaternion.identity);
 			
 			//////////
