@@ -30,10 +30,9 @@ public class HeliLightMoving : MonoBehaviour
 		}
 		if (PlayerMain.Alive)
 		{
-			float num = transform.position.z - lightspeed * Time.deltaTime;
 			Vector3 position = transform.position;
-			object obj = (position.z = num);
-			Vector3 vector = (transform.position = position);
+			position.z -= lightspeed * Time.deltaTime;
+			transform.position = position;
 		}
 	}
 
