@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 [Serializable]
@@ -19,14 +18,13 @@ public class FifthPlace : MonoBehaviour
 		// picks which field to show.
 		WWW www = new WWW("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/4/1");
 		yield return www;
-		string wwwtext = www.text;
 		string words = www.text;
 		// A reply with fewer fields than LineNum + 1, e.g. an empty or failed response, leaves the
 		// label unchanged.
-		string[] array = words.Split("|"[0]);
+		string[] array = words.Split('|');
 		if (array.Length <= LineNum)
 			yield break;
-		leader.text = ((string)array[LineNum]);
+		leader.text = array[LineNum];
 	}
 
 	public virtual void Main()

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 [Serializable]
@@ -24,16 +23,16 @@ public class FirstPlace : MonoBehaviour
 		if (PlayerMain.Dss)
 		{
 			// Num picks the slot in the request path, so one script can serve any place.
-			WWW www = new WWW(((string)(((string)("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/" + Num)) + "/1")));
+			WWW www = new WWW("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/" + Num + "/1");
 			yield return www;
 			string words = www.text;
-			string[] array = words.Split("|"[0]);
+			string[] array = words.Split('|');
 			if (array.Length <= LineNum)
 				yield break;
-			string name = ((string)array[LineNum]);
+			string name = array[LineNum];
 			// Only the first space-separated word of the chosen field is shown.
-			string[] array2 = name.Split(" "[0]);
-			leader.text = ((string)array2[0]);
+			string[] array2 = name.Split(' ');
+			leader.text = array2[0];
 			yield break;
 		}
 	}

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 [Serializable]
@@ -18,12 +17,11 @@ public class ThirdPlace : MonoBehaviour
 		// Same parsing as the other places, using slot 2.
 		WWW www = new WWW("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/2/1");
 		yield return www;
-		string wwwtext = www.text;
 		string words = www.text;
-		string[] array = words.Split("|"[0]);
+		string[] array = words.Split('|');
 		if (array.Length <= LineNum)
 			yield break;
-		leader.text = ((string)array[LineNum]);
+		leader.text = array[LineNum];
 	}
 
 	public virtual void Main()
