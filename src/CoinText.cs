@@ -8,14 +8,14 @@ public class CoinText : MonoBehaviour
 
 	public virtual void Start()
 	{
-		cm = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		cm = gameObject.GetComponent<TextMesh>();
 	}
 
 	public virtual void Update()
 	{
 		// Rebuilt every frame, so the label follows PlayerMain.TotalCoin as soon as it changes;
 		// the "H" suffix is appended to the raw count.
-		cm.text = ((string)(PlayerMain.TotalCoin + "H"));
+		cm.text = PlayerMain.TotalCoin + "H";
 	}
 
 	public virtual void Main()

@@ -8,14 +8,14 @@ public class DistanceText : MonoBehaviour
 
 	public virtual void Start()
 	{
-		dm = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		dm = gameObject.GetComponent<TextMesh>();
 	}
 
 	public virtual void Update()
 	{
 		// Range.Distance is refreshed each frame by Range, so this label shows the current whole-unit
 		// distance with an "M" suffix.
-		dm.text = ((string)(Range.Distance + "M"));
+		dm.text = Range.Distance + "M";
 	}
 
 	public virtual void Main()

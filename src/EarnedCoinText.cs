@@ -8,13 +8,13 @@ public class EarnedCoinText : MonoBehaviour
 
 	public virtual void Start()
 	{
-		cm = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		cm = gameObject.GetComponent<TextMesh>();
 	}
 
 	public virtual void Update()
 	{
 		// Shows this run's coins only; the total is updated once in Awake.
-		cm.text = ((string)("+" + PlayerMain.currentCoin + "H"));
+		cm.text = "+" + PlayerMain.currentCoin + "H";
 	}
 
 	public virtual void Awake()

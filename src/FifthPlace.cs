@@ -13,7 +13,7 @@ public class FifthPlace : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		leader = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		leader = gameObject.GetComponent<TextMesh>();
 		// Fetches fixed slot 4 of the pipe-separated scoreboard text; the object's LineNum then
 		// picks which field to show.
 		WWW www = new WWW("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/4/1");

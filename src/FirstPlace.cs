@@ -18,7 +18,7 @@ public class FirstPlace : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		leader = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		leader = gameObject.GetComponent<TextMesh>();
 		// With Dss false nothing is requested and the label keeps its scene text.
 		if (PlayerMain.Dss)
 		{

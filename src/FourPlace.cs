@@ -13,7 +13,7 @@ public class FourPlace : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		leader = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		leader = gameObject.GetComponent<TextMesh>();
 		// Same parsing as the other places, using slot 3.
 		WWW www = new WWW("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/3/1");
 		yield return www;

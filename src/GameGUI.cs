@@ -25,7 +25,7 @@ public class GameGUI : MonoBehaviour
 		}
 		// The negative x places the box partly off the left edge; it shows distance and this run's
 		// coins.
-		GUI.Box(new Rect(-50f, 6f, 180f, 50f), ((string)(Range.Distance + "M" + "\n" + PlayerMain.currentCoin + "H")));
+		GUI.Box(new Rect(-50f, 6f, 180f, 50f), Range.Distance + "M" + "\n" + PlayerMain.currentCoin + "H");
 	}
 
 	public virtual void Main()

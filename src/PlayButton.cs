@@ -15,7 +15,7 @@ public class PlayButton : MonoBehaviour
 	public virtual void Start()
 	{
 		ButtonSound = GameObject.FindWithTag("ButtonSound");
-		CameraC = ((Camera)PlayerCamera.GetComponent(typeof(Camera)));
+		CameraC = PlayerCamera.GetComponent<Camera>();
 	}
 
 	public virtual void Update()

@@ -18,7 +18,7 @@ public class Range : MonoBehaviour
 
 	public virtual void Start()
 	{
-		rm = ((TextMesh)RecText.GetComponent(typeof(TextMesh)));
+		rm = RecText.GetComponent<TextMesh>();
 		EnemyMoving.rotateSpeed = 40f;
 	}
 
@@ -71,7 +71,7 @@ public class Range : MonoBehaviour
 		}
 		else
 		{
-			rm.text = ((string)(PlayerPrefs.GetInt("Record") + "M"));
+			rm.text = PlayerPrefs.GetInt("Record") + "M";
 		}
 	}
 

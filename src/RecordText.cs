@@ -8,13 +8,13 @@ public class RecordText : MonoBehaviour
 
 	public virtual void Start()
 	{
-		rm = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		rm = gameObject.GetComponent<TextMesh>();
 	}
 
 	public virtual void Update()
 	{
 		// Reads the stored value, which is 0 if "Record" was never saved.
-		rm.text = ((string)(PlayerPrefs.GetInt("Record") + "M"));
+		rm.text = PlayerPrefs.GetInt("Record") + "M";
 	}
 
 	public virtual void Main()

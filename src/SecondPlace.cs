@@ -13,7 +13,7 @@ public class SecondPlace : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		leader = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		leader = gameObject.GetComponent<TextMesh>();
 		// Same parsing as the other places, using slot 1.
 		WWW www = new WWW("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/1/1");
 		yield return www;

@@ -16,7 +16,7 @@ public class SlotText : MonoBehaviour
 		// Hidden at the start and only shown once some power-up flag is set; it is never hidden
 		// again here.
 		Fon.SetActive(false);
-		rm = ((TextMesh)gameObject.GetComponent(typeof(TextMesh)));
+		rm = gameObject.GetComponent<TextMesh>();
 	}
 
 	public virtual void Update()

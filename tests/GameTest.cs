@@ -50,7 +50,7 @@ public abstract class GameTest
 
 	protected static string Text(string name)
 	{
-		return ((TextMesh)Find(name).GetComponent(typeof(TextMesh))).text;
+		return Find(name).GetComponent<TextMesh>().text;
 	}
 
 	protected static void Tap(string name)

@@ -183,14 +183,14 @@ public class RunTests : GameTest
 		Assert.Equal(100, wheel.eulerAngles.y - turned, 1);
 		Assert.Equal(4.7f, Place("Vignette").localScale.x);
 
-		((DayBonuses)Find("DayBonuses").GetComponent(typeof(DayBonuses))).CurrentDay = new DateTime(2026, 12, 4);
+		Find("DayBonuses").GetComponent<DayBonuses>().CurrentDay = new DateTime(2026, 12, 4);
 		Game.Step();
 		Assert.Equal(10000, PlayerMain.TotalCoin);
 		Game.Step();
 		Assert.Equal(10000, PlayerMain.TotalCoin);
 
 		// A spawner on its sixth step past 100 lays the helicopter, which then advances 4 a second.
-		worldGeneration spawner = (worldGeneration)Find("Spawner").GetComponent(typeof(worldGeneration));
+		worldGeneration spawner = Find("Spawner").GetComponent<worldGeneration>();
 		spawner.SpawnCount = 5;
 		spawner.transform.position = new Vector3(0, 0, 100);
 		Place("Player").position = new Vector3(0, 1, 101);

@@ -61,9 +61,14 @@ namespace UnityEngine
 			return components.Find(type.IsInstanceOfType);
 		}
 
-		public AudioSource audio { get { return (AudioSource)GetComponent(typeof(AudioSource)); } }
-		public Animation animation { get { return (Animation)GetComponent(typeof(Animation)); } }
-		public Renderer renderer { get { return (Renderer)GetComponent(typeof(Renderer)); } }
+		public T GetComponent<T>() where T : Component
+		{
+			return (T)GetComponent(typeof(T));
+		}
+
+		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+		public Animation animation { get { return GetComponent<Animation>(); } }
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
 		public bool activeInHierarchy
 		{

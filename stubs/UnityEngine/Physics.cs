@@ -45,7 +45,7 @@ namespace UnityEngine
 			get
 			{
 				GameObject camera = GameObject.FindWithTag("MainCamera");
-				return camera == null ? null : (Camera)camera.GetComponent(typeof(Camera));
+				return camera == null ? null : camera.GetComponent<Camera>();
 			}
 		}
 
