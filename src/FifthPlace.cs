@@ -21,10 +21,10 @@ public class FifthPlace : MonoBehaviour
 		string words = www.text;
 		// A reply with fewer fields than LineNum + 1, e.g. an empty or failed response, leaves the
 		// label unchanged.
-		string[] array = words.Split('|');
-		if (array.Length <= LineNum)
+		string[] fields = words.Split('|');
+		if (fields.Length <= LineNum)
 			yield break;
-		leader.text = array[LineNum];
+		leader.text = fields[LineNum];
 	}
 
 	public virtual void Main()

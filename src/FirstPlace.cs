@@ -26,13 +26,13 @@ public class FirstPlace : MonoBehaviour
 			WWW www = new WWW("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/" + Num + "/1");
 			yield return www;
 			string words = www.text;
-			string[] array = words.Split('|');
-			if (array.Length <= LineNum)
+			string[] fields = words.Split('|');
+			if (fields.Length <= LineNum)
 				yield break;
-			string name = array[LineNum];
+			string name = fields[LineNum];
 			// Only the first space-separated word of the chosen field is shown.
-			string[] array2 = name.Split(' ');
-			leader.text = array2[0];
+			string[] nameWords = name.Split(' ');
+			leader.text = nameWords[0];
 			yield break;
 		}
 	}

@@ -18,10 +18,10 @@ public class FourPlace : MonoBehaviour
 		WWW www = new WWW("http://dreamlo.com/lb/PUBLIC_CODE_PLACEHOLDER/pipe/3/1");
 		yield return www;
 		string words = www.text;
-		string[] array = words.Split('|');
-		if (array.Length <= LineNum)
+		string[] fields = words.Split('|');
+		if (fields.Length <= LineNum)
 			yield break;
-		leader.text = array[LineNum];
+		leader.text = fields[LineNum];
 	}
 
 	public virtual void Main()
