@@ -19,7 +19,7 @@ public class PassiveShopButtons : MonoBehaviour
 		if (Input.GetMouseButtonDown(0))
 		{
 			RaycastHit raycastHit = default(RaycastHit);
-			Ray ray = UnityEngine.Camera.main.ScreenPointToRay(Input.mousePosition);
+			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out raycastHit, float.PositiveInfinity))
 			{
 				if (raycastHit.collider.name == "Buy")
@@ -35,11 +35,11 @@ public class PassiveShopButtons : MonoBehaviour
 		{
 			if (Input.GetMouseButtonDown(0))
 			{
-				RaycastHit raycastHit2 = default(RaycastHit);
-				Ray ray2 = UnityEngine.Camera.main.ScreenPointToRay(Input.mousePosition);
-				if (Physics.Raycast(ray2, out raycastHit2, float.PositiveInfinity))
+				RaycastHit raycastHit = default(RaycastHit);
+				Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+				if (Physics.Raycast(ray, out raycastHit, float.PositiveInfinity))
 				{
-					if (raycastHit2.collider.name == "Equip")
+					if (raycastHit.collider.name == "Equip")
 					{
 						Equip.SetActive(false);
 						unEquip.SetActive(true);
@@ -49,13 +49,13 @@ public class PassiveShopButtons : MonoBehaviour
 		}
 		if (Input.GetMouseButtonDown(0))
 		{
-			RaycastHit raycastHit3 = default(RaycastHit);
-			Ray ray3 = UnityEngine.Camera.main.ScreenPointToRay(Input.mousePosition);
-			if (Physics.Raycast(ray3, out raycastHit3, float.PositiveInfinity))
+			RaycastHit raycastHit = default(RaycastHit);
+			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			if (Physics.Raycast(ray, out raycastHit, float.PositiveInfinity))
 			{
 				// Clicking unEquip always brings back Equip; Buy is never shown again by this
 				// script.
-				if (raycastHit3.collider.name == "unEquip")
+				if (raycastHit.collider.name == "unEquip")
 				{
 					unEquip.SetActive(false);
 					Equip.SetActive(true);

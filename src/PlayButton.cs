@@ -25,7 +25,7 @@ public class PlayButton : MonoBehaviour
 			if (Input.GetMouseButtonDown(0))
 			{
 				RaycastHit raycastHit = default(RaycastHit);
-				Ray ray = UnityEngine.Camera.main.ScreenPointToRay(Input.mousePosition);
+				Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 				if (Physics.Raycast(ray, out raycastHit, float.PositiveInfinity))
 				{
 					// Only a collider named exactly "Play" starts the run, so renaming it disables

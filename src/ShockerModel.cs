@@ -55,7 +55,7 @@ public class ShockerModel : MonoBehaviour
 			PlayerMain.Shocker = true;
 			PlayerMain.UsingSlot.SetActive(true);
 			// The pickup is destroyed so it cannot be collected twice.
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 	}
 

@@ -188,7 +188,7 @@ public class worldGeneration : MonoBehaviour
 		if(Player.transform.position.z > 500)
 			numBorder = 15;
 
-		Random.seed = (Int32)System.DateTime.Now.Ticks;
+		Random.seed = (int)DateTime.Now.Ticks;
 		// Fires once the player is less than 2 units behind this spawner's z, or past it.
 		distance = Player.transform.position.z - transform.position.z;
 		// The spawner destroys itself after spawning, so Update produces at most one row per
