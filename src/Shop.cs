@@ -157,15 +157,15 @@ public class Shop : MonoBehaviour
 		{
 			if(Input.GetTouch(0).phase == TouchPhase.Moved)
 			{
-				Vector2 posy = Input.GetTouch(0).deltaPosition;
+				Vector2 delta = Input.GetTouch(0).deltaPosition;
 				
-				if(posy.y < -3)
+				if(delta.y < -3)
 				{
 					transform.position = Vector3.MoveTowards(transform.position, DirectionUp.transform.position, 18 * Time.deltaTime);
 					Begunok.transform.position = Vector3.MoveTowards(Begunok.transform.position, BegunokUp.transform.position, 5.68f * Time.deltaTime);
 				}
 				
-				if(posy.y > 3)
+				if(delta.y > 3)
 				{
 					transform.position = Vector3.MoveTowards(transform.position, DirectionDown.transform.position, 18 * Time.deltaTime);
 					Begunok.transform.position = Vector3.MoveTowards(Begunok.transform.position, BegunokDown.transform.position, 5.68f * Time.deltaTime);
