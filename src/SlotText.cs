@@ -46,7 +46,7 @@ public class SlotText : MonoBehaviour
 		// name.
 		if (NullText)
 		{
-			rm.text = default(string);
+			rm.text = null;
 		}
 	}
 
