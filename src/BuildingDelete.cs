@@ -21,7 +21,7 @@ public class BuildingDelete : MonoBehaviour
 		player = GameObject.FindWithTag("Player");
 		distance = player.transform.position - transform.position;
 		// Only z is compared; x and y offsets never trigger removal.
-		if(!(distance.z <= 25))
+		if(distance.z > 25)
 			Destroy(this.gameObject);
 	}
 

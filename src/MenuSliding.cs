@@ -64,14 +64,14 @@ public class MenuSliding : MonoBehaviour
 							{
 								// A drag must exceed 10 pixels in one frame to count; smaller
 								// jitter is ignored.
-								if (!(deltaPosition.x <= 10))
+								if (deltaPosition.x > 10)
 								{
 									transform.position = Vector3.MoveTowards(transform.position, rightPoint.transform.position, slideSpeed * Time.deltaTime);
 								}
 							}
 							if (mid)
 							{
-								if (!(deltaPosition.x >= -10))
+								if (deltaPosition.x < -10)
 								{
 									transform.position = Vector3.MoveTowards(transform.position, leftPoint.transform.position, slideSpeed * Time.deltaTime);
 								}
@@ -80,14 +80,14 @@ public class MenuSliding : MonoBehaviour
 							// right a leftward drag does the same.
 							if (left)
 							{
-								if (!(deltaPosition.x <= 10))
+								if (deltaPosition.x > 10)
 								{
 									transform.position = Vector3.MoveTowards(transform.position, midPoint.transform.position, slideSpeed * Time.deltaTime);
 								}
 							}
 							if (right)
 							{
-								if (!(deltaPosition.x >= -10))
+								if (deltaPosition.x < -10)
 								{
 									transform.position = Vector3.MoveTowards(transform.position, midPoint.transform.position, slideSpeed * Time.deltaTime);
 								}

@@ -16,11 +16,11 @@ public class Safe : MonoBehaviour
 		if (PlayerMain.SafeCol)
 		{
 			// Counts down one second of continuous SafeCol contact, then kills the player.
-			if (!(safeTime <= 0))
+			if (safeTime > 0)
 			{
 				safeTime -= Time.deltaTime;
 			}
-			if (!(safeTime >= 0))
+			if (safeTime < 0)
 			{
 				safeTime = 0;
 			}

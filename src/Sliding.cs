@@ -128,22 +128,22 @@ public class Sliding : MonoBehaviour
 					vectorTemp.y = mouseVector.y - vectorTemp.y;
 					// The else-if chain picks at most one move per swipe; the check for the middle
 					// comes first.
-					if (!(vectorTemp.x <= 100) && isMoved && mid && !movingleft)
+					if (vectorTemp.x > 100 && isMoved && mid && !movingleft)
 					{
 						movingright = true;
 						isMoved = false;
 					}
-					else if (!(vectorTemp.x >= -100) && isMoved && mid && !movingright)
+					else if (vectorTemp.x < -100 && isMoved && mid && !movingright)
 					{
 						movingleft = true;
 						isMoved = false;
 					}
-					else if (!(vectorTemp.x <= 100) && isMoved && left)
+					else if (vectorTemp.x > 100 && isMoved && left)
 					{
 						movingmidfl = true;
 						isMoved = false;
 					}
-					else if (!(vectorTemp.x >= -100) && isMoved && right)
+					else if (vectorTemp.x < -100 && isMoved && right)
 					{
 						movingmidfr = true;
 						isMoved = false;
